@@ -10,11 +10,7 @@ using System.Security.Permissions;
 using System.Security.Principal;
 using MicroFour.StrataFrame.Business;
 using MicroFour.StrataFrame.UI.Windows.Forms;
-using MicroFour.StrataFrame.Configuration;
-using MicroFour.StrataFrame.Data;
-using MicroFour.StrataFrame.Resources;
 using MicroFour.StrataFrame.Security;
-using MicroFour.StrataFrame.Utility;
 
 namespace RENRITIA.Library
 {

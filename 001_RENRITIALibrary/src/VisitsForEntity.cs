@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 
 using MicroFour.StrataFrame.UI.Windows.Forms;
 
-using MicroFour.StrataFrame;
 using MicroFour.StrataFrame.Business;
 using MicroFour.StrataFrame.Security;
 
