@@ -176,16 +176,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             return index < GroupCount ? index : -1;
         }
 
-        /// <summary>The focused row's handle, or none.</summary>
+        /// <summary>The focused row's handle, the position of the bound source, or none.</summary>
         public int[] GetSelectedRows()
         {
-            DataGridViewRow row = GridControl.Grid.CurrentRow;
-            return row == null ? new int[0] : new int[] { row.Index };
+            BindingSource source = GridControl.DataSource as BindingSource;
+            return source == null || source.Position < 0 ? new int[0] : new int[] { source.Position };
         }
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
-            object item = GridControl.Grid.Rows[rowHandle].DataBoundItem;
+            object item = ((BindingSource)GridControl.DataSource)[rowHandle];
             return TypeDescriptor.GetProperties(item)[fieldName].GetValue(item);
         }
     }

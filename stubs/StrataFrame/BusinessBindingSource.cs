@@ -24,6 +24,16 @@ namespace MicroFour.StrataFrame.Business
             }
         }
 
+        /// <summary>
+        /// A list filled after it was bound stands on its first row.
+        /// </summary>
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            base.OnListChanged(e);
+            if (_businessObject != null && Position < 0 && Count > 0)
+                Position = 0;
+        }
+
         protected override void OnPositionChanged(System.EventArgs e)
         {
             base.OnPositionChanged(e);

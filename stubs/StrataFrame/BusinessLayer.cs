@@ -128,8 +128,19 @@ namespace MicroFour.StrataFrame.Business
                 command.Connection = connection;
                 using (SqlDataReader reader = command.ExecuteReader())
                 {
+                    // Rows are added one by one, so that bound lists hear of each.
                     _table.Clear();
-                    _table.Load(reader);
+                    while (reader.Read())
+                    {
+                        DataRow row = _table.NewRow();
+                        for (int i = 0; i < reader.FieldCount; i++)
+                        {
+                            if (_table.Columns.Contains(reader.GetName(i)))
+                                row[reader.GetName(i)] = reader.GetValue(i);
+                        }
+                        _table.Rows.Add(row);
+                    }
+                    _table.AcceptChanges();
                 }
             }
             _rowIndex = -1;
