@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraGrid;
 using ResultSetBuilder;
 
 namespace Tests
@@ -21,6 +23,36 @@ namespace Tests
         protected T Control<T>(string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+        }
+
+        /// <summary>The grid inside the named GridControl.</summary>
+        protected DataGridView Grid(string gridControl)
+        {
+            return Control<GridControl>(gridControl).Controls.OfType<DataGridView>().Single();
+        }
+
+        /// <summary>The named column's values, top to bottom, as the grid shows them.</summary>
+        protected object[] Column(string gridControl, string fieldName)
+        {
+            DataGridView grid = Grid(gridControl);
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>()
+                .Single(c => ((DataGridViewColumn)c.OwningColumn).DataPropertyName == fieldName).Value).ToArray();
+        }
+
+        /// <summary>Moves to the row, as the arrow keys do, then clicks it.</summary>
+        protected void ClickRow(string gridControl, int row)
+        {
+            DataGridView grid = Grid(gridControl);
+            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks the navigator button with that text under the named grid.</summary>
+        protected void ClickNavigator(string gridControl, string text)
+        {
+            Control<GridControl>(gridControl).EmbeddedNavigator.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+            Application.DoEvents();
         }
 
         /// <summary>

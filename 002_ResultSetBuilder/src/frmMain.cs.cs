@@ -1,7 +1,10 @@
 using System;
+using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
 
+using System.Xml;
 using System.Xml.Schema;
 
 using DevExpress.XtraGrid.Views.Grid;
@@ -50,6 +53,7 @@ namespace ResultSetBuilder
             // row is shown.
             InitCombos();
             BindParents();
+            timer1.Enabled = true;
         }
 
         /// <summary>
@@ -90,6 +94,7 @@ namespace ResultSetBuilder
         /// <param name="rk"></param>
         private void BindChildren(Guid rk)
         {
+            boResultDefs.FillByPrimaryKeySortedBySeq(rk);
         }
 
         /// <summary>
@@ -261,6 +266,21 @@ namespace ResultSetBuilder
                     return;
                 }
 
+                int frequency = int.Parse(textboxFrequency.Text);
+                int seq = int.Parse(textboxSeq.Text);
+                boResultDefs.Add();
+                boResultDefs.ResultDefId = Guid.NewGuid();
+                boResultDefs.ResultSetID = ParentKey;
+                boResultDefs.ResultCategory = textboxCategory.Text;
+                boResultDefs.ResultSubcategory = textboxSubcategory.Text;
+                boResultDefs.ResultName = textboxResultName.Text;
+                boResultDefs.ResultDatatype = comboBoxDataType.Text;
+                boResultDefs.ResultUnits = textboxUnits.Text;
+                boResultDefs.OccurrencePattern = comboBoxPattern.Text;
+                boResultDefs.OccurrenceValue = frequency;
+                boResultDefs.Seq = seq;
+                boResultDefs.Save();
+
                 BindChildren();
             }
             catch (Exception ex)
@@ -280,7 +300,9 @@ namespace ResultSetBuilder
         }
 
         /// <summary>
-        /// Starts a new schema document for the result definitions.
+        /// Builds the schema document of the selected set's result definitions: one element per
+        /// category, in it one per subcategory, in it one per item in Seq order, typed by its data
+        /// type. Shows it on the Schema tab and saves it as the set's XmlSchema.
         /// </summary>
         private void BuildSchema()
         {
@@ -289,6 +311,56 @@ namespace ResultSetBuilder
 
             //Initialize the schema documents
             XmlSchema xmlSchema = new XmlSchema();
+            XmlSchemaSequence categories = AddElement(xmlSchema.Items, boResultSetDefs.SetName);
+            XmlSchemaSequence subcategories = null;
+            XmlSchemaSequence items = null;
+
+            BindChildren();
+            foreach (DataRow row in boResultDefs.CurrentDataTable.Select("", "ResultCategory, ResultSubcategory, Seq"))
+            {
+                if (subcategories == null || (string)row["ResultCategory"] != category)
+                {
+                    category = (string)row["ResultCategory"];
+                    subcategories = AddElement(categories.Items, category);
+                    items = null;
+                }
+                if (items == null || (string)row["ResultSubcategory"] != subcategory)
+                {
+                    subcategory = (string)row["ResultSubcategory"];
+                    items = AddElement(subcategories.Items, subcategory);
+                }
+                XmlSchemaElement item = new XmlSchemaElement();
+                item.Name = (string)row["ResultName"];
+                item.SchemaTypeName = new XmlQualifiedName((string)row["ResultDatatype"], XmlSchema.Namespace);
+                items.Items.Add(item);
+            }
+
+            StringWriter text = new StringWriter();
+            xmlSchema.Write(text);
+            richTextBoxSchema.Text = text.ToString();
+            tabControl1.SelectedTab = tabPage2;
+            boResultSetDefs.XmlSchema = richTextBoxSchema.Text;
+            boResultSetDefs.Save();
+        }
+
+        /// <summary>
+        /// Adds an element of that name to the collection and returns the sequence of its content.
+        /// </summary>
+        private static XmlSchemaSequence AddElement(XmlSchemaObjectCollection collection, string name)
+        {
+            XmlSchemaSequence sequence = new XmlSchemaSequence();
+            XmlSchemaComplexType type = new XmlSchemaComplexType();
+            type.Particle = sequence;
+            XmlSchemaElement element = new XmlSchemaElement();
+            element.Name = name;
+            element.SchemaType = type;
+            collection.Add(element);
+            return sequence;
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private void boResultSetDefs_Navigated(MicroFour.StrataFrame.Business.NavigatedEventArgs e)
