@@ -14,7 +14,7 @@ namespace Tests
     /// </summary>
     public abstract class SqlServerTest : IDisposable
     {
-        private static readonly string Root = FindRoot();
+        internal static readonly string Root = FindRoot();
         private readonly Process _server;
 
         protected SqlServerTest()

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 
@@ -70,7 +71,14 @@ namespace RENRITIA.Library {
         #region "Fill Methods"
 
 
+        /// <summary>
+        /// Fill with the one user of that logon name, none when there is no such user.
+        /// </summary>
         public void FillByLoginName(String loginName) {
+            using (SqlCommand command = new SqlCommand("SELECT * FROM Users WHERE LogonName = @LogonName")) {
+                command.Parameters.Add("@LogonName", SqlDbType.VarChar, 50).Value = loginName;
+                FillDataTable(command);
+            }
         }
 
 
