@@ -249,8 +249,8 @@ namespace ResultSetBuilder
         }
 
         /// <summary>
-        /// Click event for Add Button.  Checks that the required data is entered and 
-        /// re binds the grid.
+        /// Click event for Add Button.  Checks that the required data is entered, stores
+        /// the item under the selected result set and re binds the grid.
         /// </summary>
         private void buttonAddDef_Click(object sender, EventArgs e)
         {
