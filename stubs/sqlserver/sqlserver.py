@@ -51,8 +51,8 @@ def statements(sql):
     """Splits on semicolons outside literals and translates what SQLite does not take: schema
     names, (max) lengths, N'' literals; string columns compare case-insensitively, as SQL Server's
     default collation does."""
-    result, current = [], ''
-    for k, part in enumerate(TOKENS.split(sql)):
+    result, current, parts = [], '', TOKENS.split(sql)
+    for k, part in enumerate(parts):
         if part.startswith('--') or part.startswith('/*'):
             continue
         if k % 2:
@@ -60,14 +60,15 @@ def statements(sql):
             continue
         part = re.sub(r'(?i)(\[dbo\]|\bdbo)\.', '', part)
         part = re.sub(r'(?i)\(\s*max\s*\)', '', part)
-        part = re.sub(r'(?<![\w@#$])[Nn]$', '', part)
-        if re.match(r'(?is)\s*CREATE\s+TABLE', current + part):
-            part = STRING_TYPES.sub(lambda m: m.group(0) + ' COLLATE NOCASE', part)
-        pieces = part.split(';')
-        current += pieces[0]
-        for piece in pieces[1:]:
-            result.append(current)
-            current = piece
+        if k + 1 < len(parts) and parts[k + 1].startswith("'"):
+            part = re.sub(r'(?<![\w@#$])[Nn]$', '', part)
+        for i, piece in enumerate(part.split(';')):
+            if i > 0:
+                result.append(current)
+                current = ''
+            if re.match(r'(?is)\s*CREATE\s+TABLE', current + piece):
+                piece = STRING_TYPES.sub(lambda m: m.group(0) + ' COLLATE NOCASE', piece)
+            current += piece
     result.append(current)
     return [s.strip() for s in result if s.strip()]
 
