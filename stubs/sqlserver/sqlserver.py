@@ -188,13 +188,14 @@ def column_type(values):
         return b'\x6D\x08', lambda v: struct.pack('<Bd', 8, v)
     if present and all(isinstance(v, bytes) for v in present):
         return b'\xA5\xFF\xFF', plp
-    if any(len(str(v)) > 4000 for v in present):
+    if any(len(str(v).encode('utf-16-le')) > 8000 for v in present):
         return b'\xE7\xFF\xFF' + COLLATION, lambda v: plp(str(v).encode('utf-16-le'))
-    return b'\xE7\x40\x1F' + COLLATION, lambda v: struct.pack('<H', len(str(v)) * 2) + str(v).encode('utf-16-le')
+    return b'\xE7\x40\x1F' + COLLATION, lambda v: struct.pack('<H', len(str(v).encode('utf-16-le'))) + str(v).encode('utf-16-le')
 
 
 def plp(b):
-    return struct.pack('<QI', len(b), len(b)) + b + struct.pack('<I', 0)
+    """Length, then the bytes as one chunk, then the zero-length terminator."""
+    return struct.pack('<Q', len(b)) + (struct.pack('<I', len(b)) + b if b else b'') + struct.pack('<I', 0)
 
 
 NULLS = {b'\x24': b'\x00', b'\x6F': b'\x00', b'\x26': b'\x00', b'\x6D': b'\x00'}
