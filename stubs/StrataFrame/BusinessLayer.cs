@@ -129,6 +129,7 @@ namespace MicroFour.StrataFrame.Business
                 using (SqlDataReader reader = command.ExecuteReader())
                 {
                     // Rows are added one by one, so that bound lists hear of each.
+                    _rowIndex = -1;
                     _table.Clear();
                     while (reader.Read())
                     {
@@ -143,7 +144,6 @@ namespace MicroFour.StrataFrame.Business
                     _table.AcceptChanges();
                 }
             }
-            _rowIndex = -1;
             Navigate(0);
         }
 
