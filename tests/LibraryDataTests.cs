@@ -11,8 +11,6 @@ namespace Tests
 {
     public class LibraryDataTests : SqlServerTest
     {
-        private static readonly Guid QuarterlyReview = new Guid("3F2504E0-4F89-11D3-9A0C-0305E82C3301");
-        private static readonly Guid AnnualReview = new Guid("3F2504E0-4F89-11D3-9A0C-0305E82C3302");
 
         [Fact]
         public void ProgramsFillAllLoadsEveryProgramme()

@@ -10,8 +10,6 @@ namespace Tests
 {
     public class ResultSetBuilderTests : MainFormTest
     {
-        private static readonly Guid QuarterlyReview = new Guid("3F2504E0-4F89-11D3-9A0C-0305E82C3301");
-        private static readonly Guid AnnualReview = new Guid("3F2504E0-4F89-11D3-9A0C-0305E82C3302");
         private const string Sets = "gridControlResultSetDefs";
         private const string Items = "gridControlResultDefs";
 

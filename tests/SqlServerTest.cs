@@ -15,6 +15,8 @@ namespace Tests
     public abstract class SqlServerTest : IDisposable
     {
         internal static readonly string Root = FindRoot();
+        protected static readonly Guid QuarterlyReview = new Guid("3F2504E0-4F89-11D3-9A0C-0305E82C3301");
+        protected static readonly Guid AnnualReview = new Guid("3F2504E0-4F89-11D3-9A0C-0305E82C3302");
         private readonly Process _server;
 
         protected SqlServerTest()

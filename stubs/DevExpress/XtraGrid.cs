@@ -15,7 +15,7 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : UserControl, ISupportInitialize
     {
-        internal readonly DataGridView Grid = new DataGridView();
+        private readonly DataGridView _grid = new DataGridView();
         private readonly ControlNavigator _navigator;
         private readonly List<BaseView> _viewCollection = new List<BaseView>();
         private object _dataSource;
@@ -23,16 +23,16 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid.Dock = DockStyle.Fill;
-            Grid.AutoGenerateColumns = false;
-            Grid.AllowUserToAddRows = false;
-            Grid.MultiSelect = false;
-            Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            Grid.Click += delegate { OnClick(System.EventArgs.Empty); };
+            _grid.Dock = DockStyle.Fill;
+            _grid.AutoGenerateColumns = false;
+            _grid.AllowUserToAddRows = false;
+            _grid.MultiSelect = false;
+            _grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            _grid.Click += delegate { OnClick(System.EventArgs.Empty); };
             _navigator = new ControlNavigator(delegate { return _dataSource as BindingSource; });
             _navigator.Dock = DockStyle.Bottom;
             _navigator.Visible = false;
-            Controls.Add(Grid);
+            Controls.Add(_grid);
             Controls.Add(_navigator);
         }
 
@@ -82,7 +82,7 @@ namespace DevExpress.XtraGrid
         private void Bind()
         {
             GridView view = MainView as GridView;
-            Grid.Columns.Clear();
+            _grid.Columns.Clear();
             if (view != null)
             {
                 IEnumerable<GridColumn> ordered = view.Columns.OrderBy(delegate (GridColumn column)
@@ -98,7 +98,7 @@ namespace DevExpress.XtraGrid
                     shown.HeaderText = column.Caption;
                     shown.Width = column.Width;
                     shown.Visible = column.Visible || view.GroupIndex(column) >= 0;
-                    Grid.Columns.Add(shown);
+                    _grid.Columns.Add(shown);
                 }
                 BindingSource source = _dataSource as BindingSource;
                 if (source != null && view.SortInfo.Count > 0)
@@ -107,7 +107,7 @@ namespace DevExpress.XtraGrid
                         return sort.Column.FieldName + (sort.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC");
                     }));
             }
-            Grid.DataSource = _dataSource;
+            _grid.DataSource = _dataSource;
         }
     }
 }
