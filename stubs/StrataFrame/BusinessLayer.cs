@@ -128,8 +128,8 @@ namespace MicroFour.StrataFrame.Business
                 command.Connection = connection;
                 using (SqlDataReader reader = command.ExecuteReader())
                 {
-                    // Rows are added one by one, so that bound lists hear of each.
                     _rowIndex = -1;
+                    // Rows are added one by one, so that bound lists hear of each.
                     _table.Clear();
                     while (reader.Read())
                     {

@@ -143,11 +143,12 @@ def load_script(text):
 
 def us_varchar(s):
     b = s.encode('utf-16-le')
-    return struct.pack('<H', len(s)) + b
+    return struct.pack('<H', len(b) // 2) + b
 
 
 def b_varchar(s):
-    return struct.pack('<B', len(s)) + s.encode('utf-16-le')
+    b = s.encode('utf-16-le')
+    return struct.pack('<B', len(b) // 2) + b
 
 
 COLLATION = bytes([0x09, 0x04, 0xD0, 0x00, 0x34])  # Latin1_General, case-insensitive, code page 1252
