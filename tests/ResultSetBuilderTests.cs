@@ -24,12 +24,14 @@ namespace Tests
         }
 
         [Fact]
-        public void MovingToAnotherSetShowsItsItems()
+        public void MovingToAnotherSetShowsItsItemsInSeqOrder()
         {
             Grid(Sets).CurrentCell = Grid(Sets).Rows[1].Cells[0];
             Application.DoEvents();
             Assert.All(Column(Items, "ResultSetID"), id => Assert.Equal(AnnualReview, id));
             Assert.Equal(3, Column(Items, "ResultName").Length);
+            Assert.Equal(new object[] { "Microalbumin", "Retinopathy", "Monofilament" },
+                Control<ResultDefs>("boResultDefs").CurrentDataTable.Rows.Cast<System.Data.DataRow>().Select(r => r["ResultName"]));
         }
 
         [Fact]

@@ -366,9 +366,9 @@ namespace ResultSetBuilder
         private void boResultSetDefs_Navigated(MicroFour.StrataFrame.Business.NavigatedEventArgs e)
         {
             Trace.WriteLine(boResultSetDefs.ResultSetId.ToString());
-            // Loads the result items for the result set just navigated to, so the child grid
-            // follows the parent's current row.
-            boResultDefs.FillByParentPrimaryKey(boResultSetDefs.ResultSetId);
+            // Loads the result items for the result set just navigated to, in Seq order, so the
+            // child grid follows the parent's current row.
+            BindChildren(boResultSetDefs.ResultSetId);
         }
     }
 }
