@@ -1,8 +1,11 @@
 using System;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using System.Xml.Linq;
+using System.Xml.Schema;
 using RENRITIA.Library;
 using Xunit;
 
@@ -109,6 +112,7 @@ namespace Tests
         [Fact]
         public void BuildSchemaShowsAndStoresTheSelectedSetsSchema()
         {
+            Execute("INSERT INTO ResultDefs (ResultDefId, ResultSetID, ResultCategory, ResultSubcategory, ResultName, ResultDatatype, OccurrencePattern, Seq) VALUES (@Id, '" + QuarterlyReview + "', 'Vitals', 'Heart Rhythm', 'Heart Rate', 'int', 'qvisit', 5)", Guid.NewGuid());
             Control<ToolStripMenuItem>("buildSchemaToolStripMenuItem").PerformClick();
             Application.DoEvents();
             XNamespace xs = "http://www.w3.org/2001/XMLSchema";
@@ -118,6 +122,11 @@ namespace Tests
             Assert.Equal(new[] { "Labs", "Vitals" }, children(set).Select(e => (string)e.Attribute("name")));
             XElement blood = children(children(set)[0]).Single();
             Assert.Equal(new[] { "HbA1c:xs:decimal", "FastingGlucose:xs:int" }, children(blood).Select(e => e.Attribute("name").Value + ":" + e.Attribute("type").Value));
+            XElement rhythm = children(children(set)[1])[0];
+            Assert.Equal(new[] { "Heart_x0020_Rhythm", "Heart_x0020_Rate" }, new[] { rhythm, children(rhythm).Single() }.Select(e => (string)e.Attribute("name")));
+            XmlSchemaSet compiled = new XmlSchemaSet();
+            compiled.Add(null, XmlReader.Create(new StringReader(Control<RichTextBox>("richTextBoxSchema").Text)));
+            compiled.Compile();
             Assert.Equal("tabPage2", Control<TabControl>("tabControl1").SelectedTab.Name);
 
             ResultSetDefs stored = new ResultSetDefs();

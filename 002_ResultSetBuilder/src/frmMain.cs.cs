@@ -330,7 +330,7 @@ namespace ResultSetBuilder
                     items = AddElement(subcategories.Items, subcategory);
                 }
                 XmlSchemaElement item = new XmlSchemaElement();
-                item.Name = (string)row["ResultName"];
+                item.Name = XmlConvert.EncodeLocalName((string)row["ResultName"]);
                 item.SchemaTypeName = new XmlQualifiedName((string)row["ResultDatatype"], XmlSchema.Namespace);
                 items.Items.Add(item);
             }
@@ -344,7 +344,8 @@ namespace ResultSetBuilder
         }
 
         /// <summary>
-        /// Adds an element of that name to the collection and returns the sequence of its content.
+        /// Adds an element of that name, encoded as an XML name (a space becomes _x0020_), to the
+        /// collection and returns the sequence of its content.
         /// </summary>
         private static XmlSchemaSequence AddElement(XmlSchemaObjectCollection collection, string name)
         {
@@ -352,7 +353,7 @@ namespace ResultSetBuilder
             XmlSchemaComplexType type = new XmlSchemaComplexType();
             type.Particle = sequence;
             XmlSchemaElement element = new XmlSchemaElement();
-            element.Name = name;
+            element.Name = XmlConvert.EncodeLocalName(name);
             element.SchemaType = type;
             collection.Add(element);
             return sequence;
