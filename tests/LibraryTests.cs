@@ -45,6 +45,7 @@ namespace Tests
             Assert.Equal(new[] { "Security", "jsmith", Password }, new[] { login.InitialCatalog, login.UserID, login.Password });
 
             string[] configured = ConnectionsUnder(Path.Combine(SqlServerTest.Root, "tests", "data", "Configured.config"));
+            Assert.Equal("Data Source=127.0.0.1,14331;Initial Catalog=CRM;Integrated Security=SSPI;", configured[0]);
             login = new SqlConnectionStringBuilder(configured[1]);
             Assert.Equal(new[] { "jsmith", Password }, new[] { login.UserID, login.Password });
 

@@ -15,9 +15,8 @@ namespace RENRITIA.Library
 
 		public static string CRMConnection
 		{
-			// The configured string must end with a semicolon, because the suffix is appended
-			// without one: "Initial Catalog=X" would become "Initial Catalog=XIntegrated
-			// Security=SSPI;". A missing entry throws NullReferenceException.
+			// The suffix follows one semicolon, whether or not the configured string ends with
+			// one. A missing entry throws NullReferenceException.
 			get
 			{
 				//pull up the connection string out of the configuration file:
@@ -25,7 +24,7 @@ namespace RENRITIA.Library
 					System.Configuration.ConfigurationManager.ConnectionStrings["CRM"].ConnectionString;
 
 				//add any other user given variables..
-				connectionstring += "Integrated Security=SSPI;";
+				connectionstring = connectionstring.TrimEnd(';') + ";Integrated Security=SSPI;";
 
 				//return it.
 				return connectionstring;
@@ -54,7 +53,7 @@ namespace RENRITIA.Library
 					connectionstring = builder.ConnectionString;
 					break;
 				case("Windows"):
-					connectionstring += "Integrated Security=SSPI;";
+					connectionstring = connectionstring.TrimEnd(';') + ";Integrated Security=SSPI;";
 					break;
 			}
 
