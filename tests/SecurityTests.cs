@@ -43,6 +43,7 @@ namespace Tests
             Assert.False(PTPrincipal.Login("stranger", "Stranger-2008"));
             Assert.False(Thread.CurrentPrincipal.Identity.IsAuthenticated);
             Assert.False(Thread.CurrentPrincipal.IsInRole("Administrator"));
+            Assert.False(new PTIdentity().IsAuthenticated);
         }
     }
 }

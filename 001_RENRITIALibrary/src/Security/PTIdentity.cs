@@ -72,9 +72,9 @@ namespace RENRITIA.Library.Security
 
     public PTIdentity() 
     {
-      // A bare new identity reports IsAuthenticated as true before any fetch. DataPortal_Fetch and
+      // A bare new identity is not authenticated until a fetch loads it. DataPortal_Fetch and
       // UnauthenticatedIdentity set the real value.
-      _isAuthenticated = true;
+      _isAuthenticated = false;
     }
 
     /// <summary>
